@@ -1,0 +1,11 @@
+public enum GADBannerSize
+{
+		/// <summary>
+		/// Numbering starts at 1, so default(GADBannerSize) 0 has no named member.
+		/// </summary>
+		BANNER = 1,
+		SMART_BANNER = 2,
+		FULL_BANNER = 3,
+		LEADERBOARD = 4,
+		MEDIUM_RECTANGLE = 5
+}

@@ -1,0 +1,11 @@
+public enum GP_RTM_RoomStatus
+{
+	/// <summary>
+	/// ROOM_VARIANT_DEFAULT is -1, so the statuses run from INVITING 0 to ACTIVE 3.
+	/// </summary>
+	ROOM_VARIANT_DEFAULT = -1,
+	ROOM_STATUS_INVITING,
+	ROOM_STATUS_AUTO_MATCHING,
+	ROOM_STATUS_CONNECTING,
+	ROOM_STATUS_ACTIVE
+}
