@@ -1,0 +1,112 @@
+// The game's scenes, built in code as the scene files would hold them: the objects the scripts look
+// up or are wired to, with blank placeholders for art and sound.
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes {
+	// The build settings: scene names by level index.
+	public static readonly string[] Levels = { "Intro", "Menu", "Memorama", "VueltaMundo", "HUB", "Demo", "Brincale", "Game", "CS_Game" };
+
+	/// <summary>
+	/// Loads a level, by name or by index written in digits, in a frame of its own; the scene's
+	/// scripts wake on the next frame.
+	/// </summary>
+	public static void Open (string level) {
+		Host.Levels = Levels;
+		Host.Loaded = Build;
+		if (int.TryParse (level, out int index))
+			Application.LoadLevel (index);
+		else
+			Application.LoadLevel (level);
+		Host.Frame (0);
+	}
+
+	static void Build (string scene) {
+		switch (scene) {
+		case "Intro":
+			Obj ("intro").AddComponent<introAnimado> ();
+			break;
+		case "Menu":
+			Menu ();
+			break;
+		case "HUB":
+			Obj ("HUB").AddComponent<HUB> ();
+			break;
+		}
+	}
+
+	static void Menu () {
+		GameObject camera = Obj ("Main Camera", 0, 0, -10);
+		camera.AddComponent<Camera> ();
+		menuH menu = Art (camera.AddComponent<menuH> ());
+		menu.btnPos = Obj ("btnPos");
+		menu.btnPosFinal = Obj ("btnPosFinal", -28);
+		menu.btnPosInicial = Obj ("btnPosInicial", 28);
+		menu.btnMemorama = GameButton ("memorama", 28, false);
+		menu.btnCantinflapp = GameButton ("brincale", 0, true);
+		menu.btnVuelta = GameButton ("vuelta", -28, false);
+		menu.flechaIzquierda = Arrow ("flechaIzquierda", 0.02f);
+		menu.flechaDerecha = Arrow ("flechaDerecha", 0.9f);
+		menu.cilindro1 = Obj ("cilindro1", -20, 0, 5);
+		menu.cilindro1.AddComponent<Animator> ();
+		menu.cilindro2 = Obj ("cilindro2", 20, 0, 5);
+		menu.cilindro2.AddComponent<Animator> ();
+		menu.popSalir = Obj ("popSalir", active: false);
+		menu.popSalir.AddComponent<popUpSalir> ();
+		menu.popPublicidad = Obj ("popPublicidad", active: false);
+		menu.popPublicidad.AddComponent<popUpNuevoJuego> ().boton = Obj ("Descargar", parent: menu.popPublicidad).AddComponent<Button> ();
+		menu.vueltaMundoSpr = Obj ("vueltaMundoSpr", -28, -12);
+		menu.vueltaMundoSpr.AddComponent<SpriteRenderer> ().sprite = Picture ("vueltaMundoBloqueado");
+		menu.memoraSpr = Obj ("memoraSpr", 28, -12);
+		menu.memoraSpr.AddComponent<SpriteRenderer> ().sprite = Picture ("memoramaBloqueado");
+		menu.instruccionMemorama = Obj ("instruccionMemorama", active: false);
+		menu.instruccionVuelta = Obj ("instruccionVuelta");
+		GameObject boton = Obj ("boton", 0, -20);
+		boton.AddComponent<Image> ();
+		menu.boton = boton.AddComponent<Button> ();
+	}
+
+	// A minigame's button on the carousel: a locked game's collider starts off.
+	static GameObject GameButton (string name, float x, bool unlocked) {
+		GameObject button = Obj (name, x);
+		button.AddComponent<Collider> ().size = new Vector3 (14, 14, 1);
+		button.GetComponent<Collider> ().enabled = unlocked;
+		button.AddComponent<Renderer> ().material = new Material { name = name, mainTexture = Blank (name) };
+		return button;
+	}
+
+	// An arrow at x in viewport units; menuH sizes its pixelInset.
+	static GUITexture Arrow (string name, float x) {
+		GameObject arrow = Obj (name, x, 0.4f);
+		arrow.AddComponent<AudioSource> ();
+		return arrow.AddComponent<GUITexture> ();
+	}
+
+	static GameObject Obj (string name, float x = 0, float y = 0, float z = 0, GameObject parent = null, bool active = true) {
+		GameObject gameObject = new GameObject (name);
+		gameObject.transform.parent = parent?.transform;
+		gameObject.transform.localPosition = new Vector3 (x, y, z);
+		gameObject.SetActive (active);
+		return gameObject;
+	}
+
+	static Texture2D Blank (string name) => new Texture2D (1, 1) { name = name };
+
+	static Sprite Picture (string name) => Sprite.Create (Blank (name), new Rect (0, 0, 1, 1), new Vector2 (0, 0));
+
+	// Gives each public texture, sprite, sound, material and style field a blank placeholder named
+	// after the field.
+	static T Art<T> (T component) where T : Component {
+		foreach (FieldInfo field in typeof (T).GetFields ()) {
+			object art = field.FieldType == typeof (Texture2D) ? Blank (field.Name)
+				: field.FieldType == typeof (Sprite) ? Picture (field.Name)
+				: field.FieldType == typeof (AudioClip) ? new AudioClip { name = field.Name }
+				: field.FieldType == typeof (Material) ? new Material { name = field.Name }
+				: field.FieldType == typeof (GUIStyle) ? new GUIStyle () : null;
+			if (art != null)
+				field.SetValue (component, art);
+		}
+		return component;
+	}
+}
