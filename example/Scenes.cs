@@ -33,6 +33,14 @@ public static class Scenes {
 		case "HUB":
 			Obj ("HUB").AddComponent<HUB> ();
 			break;
+		case "Memorama":
+		case "Demo":
+			Memorama (scene == "Demo");
+			break;
+		case "Brincale":
+			Obj ("Main Camera", 0, 0, -10).AddComponent<Camera> ();
+			Obj ("Jugar").AddComponent<SceneChange> ().gameObject.AddComponent<Collider> ().size = new Vector3 (4, 2, 1);
+			break;
 		}
 	}
 
@@ -65,6 +73,34 @@ public static class Scenes {
 		GameObject boton = Obj ("boton", 0, -20);
 		boton.AddComponent<Image> ();
 		menu.boton = boton.AddComponent<Button> ();
+	}
+
+	// The memorama title with its level select, or the puzzle ("Demo"); both run inicio.
+	static void Memorama (bool demo) {
+		Obj ("Main Camera", 0, 0, -10).AddComponent<Camera> ();
+		GameObject title = Obj ("inicio");
+		title.AddComponent<AudioSource> ();
+		inicio script = Art (title.AddComponent<inicio> ());
+		script.nube1 = Obj ("nube1", -10, 4);
+		script.nube2 = Obj ("nube2", -3, 3);
+		script.nube3 = Obj ("nube3", 3, 4);
+		script.nube4 = Obj ("nube4", 10, 3);
+		if (demo) {
+			Obj ("DemoMemoryPuzzle", parent: Obj ("Puzzle")).AddComponent<DemoMemoryPuzzle> ().size = new Vector2 (4, 4);
+			Obj ("tiempo").AddComponent<GUIText> ();
+			Obj ("numMov").AddComponent<GUIText> ();
+			return;
+		}
+		script.nivel = Obj ("nivel");
+		script.nivel.AddComponent<SpriteRenderer> ().sprite = script.escuincle;
+		script.nivel.AddComponent<Collider> ().size = new Vector3 (4, 2, 1);
+		Obj ("flechaD", 4).AddComponent<Collider> ().size = new Vector3 (1.5f, 1.5f, 1);
+		Obj ("flechaI", -4).AddComponent<Collider> ().size = new Vector3 (1.5f, 1.5f, 1);
+		script.bg = Obj ("bg", 0, 0, 10);
+		Obj ("timbre").AddComponent<AudioSource> ().clip = script.timbre;
+		GameObject musicTrack = Obj ("MusicTrack");
+		musicTrack.AddComponent<music> ();
+		musicTrack.AddComponent<AudioSource> ().clip = new AudioClip { name = "musica" };
 	}
 
 	// A minigame's button on the carousel: a locked game's collider starts off.
