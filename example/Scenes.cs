@@ -9,8 +9,7 @@ public static class Scenes {
 	public static readonly string[] Levels = { "Intro", "Menu", "Memorama", "VueltaMundo", "HUB", "Demo", "Brincale", "Game", "CS_Game" };
 
 	/// <summary>
-	/// Loads a level, by name or by index written in digits, in a frame of its own; the scene's
-	/// scripts wake on the next frame.
+	/// Loads a level, by name or by index written in digits, in a frame of its own.
 	/// </summary>
 	public static void Open (string level) {
 		Host.Levels = Levels;
@@ -40,6 +39,10 @@ public static class Scenes {
 		case "Brincale":
 			Obj ("Main Camera", 0, 0, -10).AddComponent<Camera> ();
 			Obj ("Jugar").AddComponent<SceneChange> ().gameObject.AddComponent<Collider> ().size = new Vector3 (4, 2, 1);
+			break;
+		case "Game":
+		case "CS_Game":
+			Runner ();
 			break;
 		}
 	}
@@ -98,6 +101,35 @@ public static class Scenes {
 		Obj ("flechaI", -4).AddComponent<Collider> ().size = new Vector3 (1.5f, 1.5f, 1);
 		script.bg = Obj ("bg", 0, 0, 10);
 		Obj ("timbre").AddComponent<AudioSource> ().clip = script.timbre;
+		MusicTrack ();
+	}
+
+	// A runner at the moment the player falls: the player is down and the revive prompt counts.
+	static void Runner () {
+		Obj ("Main Camera", 0, 0, -10).AddComponent<Camera> ();
+		GameObject player = Obj ("Player", active: false);
+		GameObject controller = Obj ("GameController");
+		IPHGameController game = controller.AddComponent<IPHGameController> ();
+		game.revive = true;
+		game.gameOver = Obj ("GameOver", active: false);
+		GameObject prompt = Obj ("popRevivir");
+		RevivirController revivir = prompt.AddComponent<RevivirController> ();
+		revivir.player = player;
+		revivir.gameController = controller;
+		revivir.contador = Obj ("contador", parent: prompt).AddComponent<Text> ();
+		revivir.contador.text = "5";
+		revivir.botonSi = Obj ("botonSi", parent: prompt);
+		revivir.botonNo = Obj ("botonNo", parent: prompt);
+		Obj ("AdMob").AddComponent<GoogleMobileAdsDemoScript> ();
+		Obj ("LevelManager").AddComponent<LevelManager> ().player = player;
+		Obj ("GUIManager").AddComponent<GUIManager> ().endScreen = Obj ("EndScreen", active: false);
+		Obj ("Sombra", 0, 0, 1).AddComponent<Follow> ().target = player.transform;
+		Obj ("volverHub").AddComponent<volverHub> ();
+		MusicTrack ();
+	}
+
+	// The music, which keeps itself across level loads.
+	static void MusicTrack () {
 		GameObject musicTrack = Obj ("MusicTrack");
 		musicTrack.AddComponent<music> ();
 		musicTrack.AddComponent<AudioSource> ().clip = new AudioClip { name = "musica" };

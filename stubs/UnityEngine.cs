@@ -358,7 +358,8 @@ namespace UnityEngine {
 		public static readonly List<string> Events = new List<string> ();
 		// The build settings: scene names by level index.
 		public static string[] Levels = new string[0];
-		// Builds the named scene once its level is loaded, as the scene file would.
+		// Builds the named scene once its level is loaded, as the scene file would; it wakes and
+		// starts before the next frame.
 		public static Action<string> Loaded;
 
 		// The objects that are active in the scene, in the order they were made.
@@ -395,16 +396,7 @@ namespace UnityEngine {
 			frame++;
 			Time.deltaTime = seconds;
 			Time.time += seconds;
-			foreach (MonoBehaviour behaviour in Behaviours (false))
-				if (!behaviour.awoken) {
-					behaviour.awoken = true;
-					Invoke (behaviour, "Awake");
-				}
-			foreach (MonoBehaviour behaviour in Behaviours (true))
-				if (!behaviour.started) {
-					behaviour.started = true;
-					Invoke (behaviour, "Start");
-				}
+			Wake ();
 			if (Input.GetMouseButtonDown (0) && Camera.main != null) {
 				Collider hit = Collider.Under (Camera.main.ScreenPointToRay (Input.mousePosition).origin);
 				if (hit != null)
@@ -423,6 +415,20 @@ namespace UnityEngine {
 			if (pending != null)
 				Load ();
 			ClearInput ();
+		}
+
+		// Awake once for each behaviour that has become active, then Start once for the enabled ones.
+		static void Wake () {
+			foreach (MonoBehaviour behaviour in Behaviours (false))
+				if (!behaviour.awoken) {
+					behaviour.awoken = true;
+					Invoke (behaviour, "Awake");
+				}
+			foreach (MonoBehaviour behaviour in Behaviours (true))
+				if (!behaviour.started) {
+					behaviour.started = true;
+					Invoke (behaviour, "Start");
+				}
 		}
 
 		public static void Tap (float x, float y) {
@@ -487,6 +493,8 @@ namespace UnityEngine {
 			Events.Add ("load: " + index + " " + Application.loadedLevelName);
 			if (Loaded != null)
 				Loaded (Application.loadedLevelName);
+			// The new scene wakes and starts before its first frame.
+			Wake ();
 		}
 	}
 }

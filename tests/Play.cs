@@ -8,7 +8,7 @@ using Xunit;
 static class Play {
 	public const float Step = 0.05f;
 
-	// Loads the level and runs the frame in which its scripts wake and start.
+	// Loads the level and runs its first frame, as a player sees it before touching it.
 	public static void Open (string level) {
 		Scenes.Open (level);
 		Host.Frame (Step);
