@@ -86,13 +86,15 @@ public class menuH : MonoBehaviour {
 		if (PlayerPrefs.GetInt("url") == 1) {
 			WWW www = new WWW(url1);
 			yield return www;
-			boton.GetComponent<UnityEngine.UI.Image>().sprite = Sprite.Create(www.texture, new Rect(0,0,www.texture.width,www.texture.height), new Vector2(0,0));
+			if (string.IsNullOrEmpty(www.error))
+				boton.GetComponent<UnityEngine.UI.Image>().sprite = Sprite.Create(www.texture, new Rect(0,0,www.texture.width,www.texture.height), new Vector2(0,0));
 			
 			PlayerPrefs.SetInt("url", 2);
 		} else {
 			WWW www = new WWW(url2);
 			yield return www;
-		    boton.GetComponent<UnityEngine.UI.Image>().sprite = Sprite.Create(www.texture, new Rect(0,0,www.texture.width,www.texture.height), new Vector2(0,0));
+			if (string.IsNullOrEmpty(www.error))
+				boton.GetComponent<UnityEngine.UI.Image>().sprite = Sprite.Create(www.texture, new Rect(0,0,www.texture.width,www.texture.height), new Vector2(0,0));
 
 			PlayerPrefs.SetInt("url", 1);
 		}

@@ -336,6 +336,8 @@ namespace UnityEngine {
 	// No network here: the request is recorded and the texture is a blank placeholder.
 	public class WWW {
 		public readonly Texture2D texture = new Texture2D (1, 1) { name = "blank" };
+		// Null, as on success: the stand-in's request never fails.
+		public readonly string error = null;
 
 		public WWW (string url) { Host.Events.Add ("www: " + url); }
 	}
