@@ -234,28 +234,25 @@ public class menuH : MonoBehaviour {
 
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
 
-		string tapped = TapSelect();
-		if (tapped != null) {
-			switch(tapped)
-			{
-				case "memorama": {
-					// These scene indices must match the build settings order. The collider names
-					// must match these case strings.
-					Application.LoadLevel(2);
-					break;
-				}
-
-				case "vuelta": {
-					Application.LoadLevel(3);
-					break;
-				}
-				
-				case "brincale": {
-					Application.LoadLevel(6);
-					break;
-				}
-
+		switch(TapSelect())
+		{
+			case "memorama": {
+				// These scene indices must match the build settings order. The collider names
+				// must match these case strings.
+				Application.LoadLevel(2);
+				break;
 			}
+
+			case "vuelta": {
+				Application.LoadLevel(3);
+				break;
+			}
+			
+			case "brincale": {
+				Application.LoadLevel(6);
+				break;
+			}
+
 		}
 	
 		// cont picks the centred game: 2 is memorama, 1 is cantinflapp, 0 is vuelta. Each frame
